@@ -1,0 +1,10 @@
+using System;
+
+
+[System.Serializable]
+public class AlphaPulsePickup : UnityEngine.MonoBehaviour
+{
+	public AlphaPulsePickup()
+	{
+	}
+}
