@@ -1,0 +1,7 @@
+using System;
+
+
+public class BasicSettings
+{
+	public static int[] mySettings = new int[] { 0, 1 };
+}

@@ -1,0 +1,4 @@
+public enum GameStatistics
+{
+	INAPP_PACKS_BOUGHT
+}

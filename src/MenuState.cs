@@ -1,0 +1,7 @@
+using System;
+
+
+[System.Serializable]
+public class MenuState : StateBase
+{
+}

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+
+[System.Serializable]
+public class TargetLocator : MonoBehaviour
+{
+	private Transform target;
+
+	public void SetLocator(Transform target)
+	{
+		this.target = target;
+	}
+
+	public void Update()
+	{
+		if ((UnityEngine.Object)target)
+		{
+			transform.position = target.position;
+			transform.rotation = target.rotation;
+		}
+	}
+}
