@@ -127,9 +127,10 @@ public class Scene
 	{
 		foreach (MonoBehaviour behaviour in behaviours)
 		{
-			if (behaviour && behaviour.GetType().GetMethod(message) != null)
+			System.Reflection.MethodInfo method = behaviour.GetType().GetMethod(message);
+			if (behaviour && method != null)
 			{
-				behaviour.GetType().GetMethod(message).Invoke(behaviour, null);
+				method.Invoke(behaviour, null);
 			}
 		}
 	}
