@@ -288,6 +288,7 @@ public class StoreState : StateBase
 							if (pressed.command.Equals("platinum"))
 							{
 								waitingPurchase = true;
+								resetTimeout();
 								int coins = 0;
 								GoogleSkuInfo selectedProduct = null;
 								for (int productIndex = 0; productIndex < products.Length; productIndex++)
@@ -571,9 +572,21 @@ public class StoreState : StateBase
 
 	private void showStoreButtons()
 	{
-		stateUI.ActivateButtonWithAnim("2000");
-		stateUI.ActivateButtonWithAnim("5000");
-		stateUI.ActivateButtonWithAnim("15000");
+		for (int productIndex = 0; productIndex < products.Length; productIndex++)
+		{
+			if (products[productIndex].productId.Equals(productIdentifiers[0]))
+			{
+				stateUI.ActivateButtonWithAnim("2000");
+			}
+			else if (products[productIndex].productId.Equals(productIdentifiers[1]))
+			{
+				stateUI.ActivateButtonWithAnim("5000");
+			}
+			else if (products[productIndex].productId.Equals(productIdentifiers[2]))
+			{
+				stateUI.ActivateButtonWithAnim("15000");
+			}
+		}
 	}
 
 	private void hideStoreButtons()

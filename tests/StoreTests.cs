@@ -67,6 +67,32 @@ public class StoreTests
 	}
 
 	[Fact]
+	public void PacksTheStoreLacksStayHiddenAfterAMessage()
+	{
+		GoogleIAB.listing.RemoveAt(2);
+		Open();
+		scene.Click("2000");
+		scene.Frames(32);
+		Assert.Equal(new[] { "2000", "5000", "back" }, scene.Buttons());
+	}
+
+	[Fact]
+	public void EachPurchaseWaitsTheWholeTimeout()
+	{
+		GoogleIAB.purchaseAnswer = GoogleIAB.Answer.Pending;
+		Open();
+		scene.Click("2000");
+		scene.Frames(70);
+		scene.store.purchaseFailed();
+		scene.Frames(32);
+		scene.Click("2000");
+		scene.Frames(70);
+		Assert.Equal(new[] { scene.ui.xpText.text, "Confirming purchase...\nPlease don't turn off the game!" }, scene.Texts());
+		scene.Frames(31);
+		Assert.Contains("Error: Connection failed.\n\nTry again later.", scene.Texts());
+	}
+
+	[Fact]
 	public void ACancelledPurchaseSaysSo()
 	{
 		GoogleIAB.purchaseAnswer = GoogleIAB.Answer.Cancelled;

@@ -1,5 +1,5 @@
 // Stand-in for the Google in-app billing plug-in, not a store and not the plug-in's code: it answers at once through its events.
-// It holds the listing its caller gives it; a purchase answers failed (unpaid) unless a test sets purchaseAnswer.
+// It holds the listing its caller gives it; a purchase answers failed (unpaid) unless a test sets purchaseAnswer, and Pending leaves it unanswered.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +9,8 @@ public static class GoogleIAB
 	{
 		Failed,
 		Succeeded,
-		Cancelled
+		Cancelled,
+		Pending
 	}
 
 	public static List<GoogleSkuInfo> listing = new List<GoogleSkuInfo>();
@@ -59,7 +60,7 @@ public static class GoogleIAB
 			owned.Add(productId);
 			purchaseSucceededEvent?.Invoke();
 		}
-		else
+		else if (purchaseAnswer != Answer.Pending)
 		{
 			purchaseFailedEvent?.Invoke();
 		}
