@@ -17,14 +17,14 @@ public class AlphaPulse : MonoBehaviour
 	{
 		Renderer renderer = ((Renderer)GetComponent(typeof(Renderer)));
 		myMaterial = renderer.material;
-		myMaterial.SetColor("_TintColor", new Color((float)0, (float)0, (float)1, (float)0));
+		myMaterial.SetColor("_TintColor", new Color(0f, 0f, 1f, 0f));
 	}
 
 	public void Update()
 	{
-		theValue[0] = Mathf.PingPong(Time.time * 0.15f, (float)1);
-		theValue[1] = Mathf.PingPong(Time.time * 0.2f, (float)1);
-		theValue[2] = Mathf.PingPong(Time.time * 0.3f, (float)1);
+		theValue[0] = Mathf.PingPong(Time.time * 0.15f, 1f);
+		theValue[1] = Mathf.PingPong(Time.time * 0.2f, 1f);
+		theValue[2] = Mathf.PingPong(Time.time * 0.3f, 1f);
 		theValue[3] = Mathf.PingPong(Time.time * 0.1f, 0.07f);
 		myMaterial.SetColor("_TintColor", new Color(theValue[0], theValue[1], theValue[2], theValue[3]));
 	}

@@ -15,7 +15,7 @@ public class AnyButtonToContinue : MonoBehaviour
 
 	public void Awake()
 	{
-		timeSinceAwake = (float)0;
+		timeSinceAwake = 0f;
 		myMaterial = ((Renderer)GetComponent(typeof(Renderer))).material;
 		Color color = myMaterial.color;
 		color.a = 0f;
@@ -25,13 +25,13 @@ public class AnyButtonToContinue : MonoBehaviour
 	public void Update()
 	{
 		float alpha = Mathf.Sin(timeSinceAwake);
-		if ((alpha < (float)0))
+		if (alpha < 0f)
 		{
 			alpha = -alpha;
 		}
 		Color color = myMaterial.color;
 		color.a = alpha;
 		myMaterial.color = color;
-		timeSinceAwake += Time.deltaTime * (float)2;
+		timeSinceAwake += Time.deltaTime * 2f;
 	}
 }

@@ -14,7 +14,7 @@ public class AudioToggle : MaterialToggle
 
 	public void OnEnable()
 	{
-		if ((AudioListener.volume == 0f))
+		if (AudioListener.volume == 0f)
 		{
 			audioOn = false;
 		}

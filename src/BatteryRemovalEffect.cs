@@ -15,16 +15,16 @@ public class BatteryRemovalEffect : MonoBehaviour
 
 	public void Awake()
 	{
-		((Transform)((Component)this).transform).parent = ((Transform)((Camera)Camera.main).transform);
-		removalMaterial = ((Renderer)((Renderer)GetComponent(typeof(Renderer)))).material;
+		transform.parent = Camera.main.transform;
+		removalMaterial = ((Renderer)GetComponent(typeof(Renderer))).material;
 	}
 
 	public void Update()
 	{
-		float newY = ((Component)this).transform.localPosition.y - 0.01f;
-		Vector3 position = ((Component)this).transform.localPosition;
+		float newY = transform.localPosition.y - 0.01f;
+		Vector3 position = transform.localPosition;
 		position.y = newY;
-		((Component)this).transform.localPosition = position;
+		transform.localPosition = position;
 		if (endCounter >= 10)
 		{
 			float newAlpha = removalMaterial.color.a - 0.1f;
@@ -35,7 +35,7 @@ public class BatteryRemovalEffect : MonoBehaviour
 		endCounter++;
 		if (endCounter >= 20)
 		{
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 }

@@ -14,7 +14,7 @@ public class CloudToggle : MaterialToggle
 
 	public void OnEnable()
 	{
-		if ((BasicSettings.mySettings[1] == 0))
+		if (BasicSettings.mySettings[1] == 0)
 		{
 			cloudOn = false;
 		}

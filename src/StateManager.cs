@@ -51,7 +51,7 @@ public class StateManager : MonoBehaviour
 
 	public void SetState(Type state)
 	{
-		if ((UnityEngine.Object)currentState)
+		if (currentState)
 		{
 			currentState.OnDeactivate();
 		}

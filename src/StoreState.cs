@@ -67,8 +67,8 @@ public class StoreState : StateBase
 		productIdentifiers[1] = "com.melvifen.pinwar.inapp.002";
 		productIdentifiers[2] = "com.melvifen.pinwar.inapp.003";
 		StateManager.instance.SwitchGrids(0, true);
-		((TargetLocator)((Component)Camera.main).GetComponent(typeof(TargetLocator))).SetLocator(((StateUI)((Component)this).gameObject.GetComponent(typeof(StateUI))).cam.transform);
-		stateUI = (StateUI)((Component)this).gameObject.GetComponent(typeof(StateUI));
+		((TargetLocator)Camera.main.GetComponent(typeof(TargetLocator))).SetLocator(((StateUI)gameObject.GetComponent(typeof(StateUI))).cam.transform);
+		stateUI = (StateUI)gameObject.GetComponent(typeof(StateUI));
 		stateUI.OnActivate();
 		stateUI.updateXp();
 		stateUI.DeactivateButton("2000");
@@ -275,7 +275,7 @@ public class StoreState : StateBase
 							}
 						}
 					}
-					UnityScript.Lang.Array pressedButtons = ((StateUI)((Component)this).gameObject.GetComponent(typeof(StateUI))).OnUpdate();
+					UnityScript.Lang.Array pressedButtons = ((StateUI)gameObject.GetComponent(typeof(StateUI))).OnUpdate();
 					if (pressedButtons != null)
 					{
 						UIbuttoninfo pressed = pressedButtons.Shift() as UIbuttoninfo;
@@ -350,22 +350,22 @@ public class StoreState : StateBase
 	public override void OnDeactivate()
 	{
 		base.OnDeactivate();
-		((StateUI)((Component)this).gameObject.GetComponent(typeof(StateUI))).exitUI();
+		((StateUI)gameObject.GetComponent(typeof(StateUI))).exitUI();
 		hideWaitText();
 		hideErrorText();
 	}
 
 	public override void showErrorText()
 	{
-		if ((UnityEngine.Object)waitTextInstance)
+		if (waitTextInstance)
 		{
 			hideWaitText();
 		}
-		if ((UnityEngine.Object)errorTextInstance)
+		if (errorTextInstance)
 		{
 			return;
 		}
-		errorTextInstance = (GameObject)UnityEngine.Object.Instantiate(((Component)waitingTextTransform).gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3((float)Screen.width * 0.5f, (float)Screen.height * 0.5f, stateUI.cam.nearClipPlane)), ((Component)stateUI.cam).transform.rotation);
+		errorTextInstance = (GameObject)UnityEngine.Object.Instantiate(waitingTextTransform.gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, stateUI.cam.nearClipPlane)), stateUI.cam.transform.rotation);
 		Quaternion rotation = errorTextInstance.transform.rotation;
 		Vector3 angles = rotation.eulerAngles;
 		angles.x = 90f;
@@ -393,15 +393,15 @@ public class StoreState : StateBase
 
 	public override void showErrorText(string text)
 	{
-		if ((UnityEngine.Object)waitTextInstance)
+		if (waitTextInstance)
 		{
 			hideWaitText();
 		}
-		if ((UnityEngine.Object)errorTextInstance)
+		if (errorTextInstance)
 		{
 			return;
 		}
-		errorTextInstance = (GameObject)UnityEngine.Object.Instantiate(((Component)waitingTextTransform).gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3((float)Screen.width * 0.5f, (float)Screen.height * 0.5f, stateUI.cam.nearClipPlane)), ((Component)stateUI.cam).transform.rotation);
+		errorTextInstance = (GameObject)UnityEngine.Object.Instantiate(waitingTextTransform.gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, stateUI.cam.nearClipPlane)), stateUI.cam.transform.rotation);
 		Quaternion rotation = errorTextInstance.transform.rotation;
 		Vector3 angles = rotation.eulerAngles;
 		angles.x = 90f;
@@ -445,15 +445,15 @@ public class StoreState : StateBase
 
 	public override void showWaitingText()
 	{
-		if ((UnityEngine.Object)errorTextInstance)
+		if (errorTextInstance)
 		{
 			hideErrorText();
 		}
-		if ((UnityEngine.Object)waitTextInstance)
+		if (waitTextInstance)
 		{
 			return;
 		}
-		waitTextInstance = (GameObject)UnityEngine.Object.Instantiate(((Component)waitingTextTransform).gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3((float)Screen.width * 0.5f, (float)Screen.height * 0.5f, stateUI.cam.nearClipPlane)), ((Component)stateUI.cam).transform.rotation);
+		waitTextInstance = (GameObject)UnityEngine.Object.Instantiate(waitingTextTransform.gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, stateUI.cam.nearClipPlane)), stateUI.cam.transform.rotation);
 		Quaternion rotation = waitTextInstance.transform.rotation;
 		Vector3 angles = rotation.eulerAngles;
 		angles.x = 90f;
@@ -481,15 +481,15 @@ public class StoreState : StateBase
 
 	public override void showWaitingText(string text)
 	{
-		if ((UnityEngine.Object)errorTextInstance)
+		if (errorTextInstance)
 		{
 			hideErrorText();
 		}
-		if ((UnityEngine.Object)waitTextInstance)
+		if (waitTextInstance)
 		{
 			return;
 		}
-		waitTextInstance = (GameObject)UnityEngine.Object.Instantiate(((Component)waitingTextTransform).gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3((float)Screen.width * 0.5f, (float)Screen.height * 0.5f, stateUI.cam.nearClipPlane)), ((Component)stateUI.cam).transform.rotation);
+		waitTextInstance = (GameObject)UnityEngine.Object.Instantiate(waitingTextTransform.gameObject, stateUI.cam.ScreenToWorldPoint(new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, stateUI.cam.nearClipPlane)), stateUI.cam.transform.rotation);
 		Quaternion rotation = waitTextInstance.transform.rotation;
 		Vector3 angles = rotation.eulerAngles;
 		angles.x = 90f;
@@ -510,17 +510,17 @@ public class StoreState : StateBase
 
 	public override void hideWaitText()
 	{
-		if ((UnityEngine.Object)waitTextInstance)
+		if (waitTextInstance)
 		{
-			UnityEngine.Object.DestroyImmediate((UnityEngine.Object)waitTextInstance);
+			UnityEngine.Object.DestroyImmediate(waitTextInstance);
 		}
 	}
 
 	public override void hideErrorText()
 	{
-		if ((UnityEngine.Object)errorTextInstance)
+		if (errorTextInstance)
 		{
-			UnityEngine.Object.DestroyImmediate((UnityEngine.Object)errorTextInstance);
+			UnityEngine.Object.DestroyImmediate(errorTextInstance);
 		}
 	}
 

@@ -14,7 +14,7 @@ public class TargetLocator : MonoBehaviour
 
 	public void Update()
 	{
-		if ((UnityEngine.Object)target)
+		if (target)
 		{
 			transform.position = target.position;
 			transform.rotation = target.rotation;

@@ -12,10 +12,10 @@ public class UIbuttoninfo
 	public string command;
 	public bool animate = true;
 	public bool active = true;
-	public Vector3 posOffset = new Vector3((float)0, (float)0, (float)0);
-	public Vector3 scale = new Vector3((float)0, (float)0, (float)0);
-	public Vector3 rotateWhole = new Vector3((float)0, (float)0, (float)0);
-	public Vector3 rotateButton = new Vector3((float)0, (float)0, (float)0);
+	public Vector3 posOffset = Vector3.zero;
+	public Vector3 scale = Vector3.zero;
+	public Vector3 rotateWhole = Vector3.zero;
+	public Vector3 rotateButton = Vector3.zero;
 
 	public UIbuttoninfo()
 	{
