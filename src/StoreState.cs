@@ -1,7 +1,6 @@
 using System;
 
 using UnityEngine;
-using Boo.Lang;
 
 
 [System.Serializable]
@@ -543,7 +542,7 @@ public class StoreState : StateBase
 		PlayerWrapper.setMoneySpent(PlayerWrapper.getMoneySpent() + moneySpent);
 		moneySpent = 0f;
 		PlayerWrapper.setStatistic(GameStatistics.INAPP_PACKS_BOUGHT, PlayerWrapper.getStatistic(GameStatistics.INAPP_PACKS_BOUGHT) + 1);
-		string packText = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, PlayerWrapper.getStatistic(GameStatistics.INAPP_PACKS_BOUGHT).ToString()), "th pack purchased");
+		string packText = PlayerWrapper.getStatistic(GameStatistics.INAPP_PACKS_BOUGHT) + "th pack purchased";
 		StateManager.instance.LogFlurry(packText, false);
 	}
 
