@@ -15,8 +15,7 @@ public class AlphaPulse : MonoBehaviour
 
 	public void Awake()
 	{
-		Renderer renderer = ((Renderer)GetComponent(typeof(Renderer)));
-		myMaterial = renderer.material;
+		myMaterial = ((Renderer)GetComponent(typeof(Renderer))).material;
 		myMaterial.SetColor("_TintColor", new Color(0f, 0f, 1f, 0f));
 	}
 

@@ -21,15 +21,13 @@ public class BatteryRemovalEffect : MonoBehaviour
 
 	public void Update()
 	{
-		float newY = transform.localPosition.y - 0.01f;
 		Vector3 position = transform.localPosition;
-		position.y = newY;
+		position.y -= 0.01f;
 		transform.localPosition = position;
 		if (endCounter >= 10)
 		{
-			float newAlpha = removalMaterial.color.a - 0.1f;
 			Color color = removalMaterial.color;
-			color.a = newAlpha;
+			color.a -= 0.1f;
 			removalMaterial.color = color;
 		}
 		endCounter++;
