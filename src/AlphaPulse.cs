@@ -6,11 +6,11 @@ public class AlphaPulse : MonoBehaviour
 {
 	private Material myMaterial;
 
-	private float[] theValue;
+	private float[] tintChannels;
 
 	public AlphaPulse()
 	{
-		theValue = new float[4];
+		tintChannels = new float[4];
 	}
 
 	public void Awake()
@@ -21,10 +21,10 @@ public class AlphaPulse : MonoBehaviour
 
 	public void Update()
 	{
-		theValue[0] = Mathf.PingPong(Time.time * 0.15f, 1f);
-		theValue[1] = Mathf.PingPong(Time.time * 0.2f, 1f);
-		theValue[2] = Mathf.PingPong(Time.time * 0.3f, 1f);
-		theValue[3] = Mathf.PingPong(Time.time * 0.1f, 0.07f);
-		myMaterial.SetColor("_TintColor", new Color(theValue[0], theValue[1], theValue[2], theValue[3]));
+		tintChannels[0] = Mathf.PingPong(Time.time * 0.15f, 1f);
+		tintChannels[1] = Mathf.PingPong(Time.time * 0.2f, 1f);
+		tintChannels[2] = Mathf.PingPong(Time.time * 0.3f, 1f);
+		tintChannels[3] = Mathf.PingPong(Time.time * 0.1f, 0.07f);
+		myMaterial.SetColor("_TintColor", new Color(tintChannels[0], tintChannels[1], tintChannels[2], tintChannels[3]));
 	}
 }
